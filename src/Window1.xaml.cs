@@ -105,6 +105,7 @@ namespace WPFRollingMonitorDemonstration
                string section = (string)skeyName.GetValue("ServiceName");
                string nicName = (string)skeyName.GetValue("Description");
                lblDeviceName.Content+=nicName + Environment.NewLine;
+               skeyName.Close();
             }
             Registry.LocalMachine.Close();
          }
