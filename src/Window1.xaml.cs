@@ -50,7 +50,7 @@ namespace WPFRollingMonitorDemonstration
             getNet();
 
             progressBar1.Minimum = 0;
-            progressBar1.Maximum = 32767;
+            progressBar1.Maximum = short.MaxValue;
             progressBar1.Value = 0;
             progressBar1.Visibility = Visibility.Hidden;
             lbltemp.Visibility = Visibility.Hidden;
